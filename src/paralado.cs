@@ -1,0 +1,42 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class paralado : MonoBehaviour
+{
+    public float velocidade;
+    public float Tempo;
+
+    public paralado()
+    {
+    }
+
+    /// <summary>
+    /// Only x is driven here; y is left to physics, so the object still falls or gets pushed.
+    /// </summary>
+    public virtual void FixedUpdate()
+    {
+        float velocidade = this.velocidade;
+	
+		Vector2 velocity2 = ((Rigidbody2D) this.transform.GetComponent(typeof(Rigidbody2D))).velocity;
+        velocity2.x = (float) velocidade;
+        ((Rigidbody2D) this.transform.GetComponent(typeof(Rigidbody2D))).velocity = velocity2;
+    }
+
+    public virtual void OnTriggerEnter2D(Collider2D outro)
+    {
+        if (outro.gameObject.tag == "colisor")
+        {
+            // Hitting a colisor reverses direction, so two colisors bound the back-and-forth.
+            this.velocidade *= -1;
+        }
+    }
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+    }
+}

@@ -1,0 +1,122 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+
+[Serializable]
+public class respaw : MonoBehaviour
+{
+    public GameObject[] VetorPlataformas;
+	public GameObject[] nivel1;
+	public GameObject[] nivel2;
+	public GameObject[] nivel3;
+    public GameObject PlataformaAtual;
+    public int QntFilhos;
+    public float ditancia;
+    public int i;
+    public int p;
+    public int n;
+    public GameObject tmp;
+    public int k;
+    public object[] arr = new object[0];
+    public Vector3 PosicaoFim;
+    public object[] vetorRand = new object[0];
+    public int indicePlataformaAtual;
+	public int nivel;
+	public int na;
+
+    public virtual GameObject[] Randomiza(int nivel)
+    {
+		GameObject[] game = null;
+		if(nivel == 1)
+			game = nivel1;
+		else if(nivel ==2)
+			game = nivel2;
+		else if(nivel ==3)
+			game = nivel3;
+		else if(nivel == 0)
+			game =VetorPlataformas;
+        p = 0;
+		while(p < game.Length) {
+			// Random.Range with ints excludes the top value, so the last element is never chosen
+			// as n.
+			n = UnityEngine.Random.Range(0, game.Length-1);
+			tmp = game[n];
+			game[n]= game[p];
+			game[p] = tmp;
+			p++;
+		}
+	   GameObject[] randomGame =null;
+	   // Only the first Length - 6 items are kept; with 6 or fewer items the array size is zero or
+	   // negative.
+	   randomGame = new GameObject[game.Length-6];
+	      p = 0;
+	      while(p<game.Length-6){
+		  	randomGame[p] = game[p];
+		  	p++;
+		  }
+        return randomGame;
+    }
+	
+    public virtual void Start()
+    {
+		nivel = 1;
+		// Levels run 1, 2, 3, then repeat using VetorPlataformas.
+		vetorRand = Randomiza(nivel);
+		
+         Debug.Log(vetorRand[0]);        
+        indicePlataformaAtual = 0;
+		 na = 0;
+    }
+
+    public virtual void Update()
+    {
+		 if (heroi.gameover)
+	     {
+	       return;
+	     }
+        ditancia = Vector2.Distance((Vector2) this.PlataformaAtual.transform.position, (Vector2) this.transform.position);
+        // A new piece is placed when the current one is within 15 units of this object.
+        if (Vector2.Distance((Vector2) this.PlataformaAtual.transform.position, (Vector2) this.transform.position) < 15)
+        {
+			PlataformaAtual.transform.name = "p"+na;
+            QntFilhos = PlataformaAtual.transform.GetChildCount();
+            this.i = 0;
+            while (this.i < QntFilhos)
+            {
+                // The next piece is placed at the child named "fim" of the current one; without it
+                // the old end position is reused.
+                if (this.PlataformaAtual.transform.GetChild(this.i).name == "fim")
+                {
+                    this.PosicaoFim = this.PlataformaAtual.transform.GetChild(this.i).position;
+                }
+                this.i++;
+            }
+			
+            if (this.indicePlataformaAtual < ((Array) vetorRand).Length)
+            {	
+				 var Temp = vetorRand[indicePlataformaAtual];
+				// The array holds plain objects, so items are converted to UnityEngine.Object
+				// before instancing.
+				if(!(Temp is UnityEngine.Object)) Temp = Boo.Lang.Runtime.RuntimeServices.Coerce(Temp,typeof(UnityEngine.Object));
+                this.PlataformaAtual = (GameObject) Instantiate((UnityEngine.Object) Temp, this.PosicaoFim, Quaternion.identity);;
+                this.indicePlataformaAtual++;
+				na++;
+            }
+            else if (this.indicePlataformaAtual == ((Array) vetorRand).Length)
+			{
+            if (nivel < 3)
+				{
+					nivel++;
+					vetorRand = Randomiza(nivel);
+					indicePlataformaAtual = 0;
+					
+				}
+				else
+				{
+					vetorRand = Randomiza(0);
+					indicePlataformaAtual = 0;
+				}
+            }
+        }
+    }
+}
