@@ -11,7 +11,7 @@ public class gameover : MonoBehaviour {
     /// State step: 0 crash not handled, 1 revive countdown, 2 countdown over, 100 final game over.
     /// </summary>
     public int n;
-    public a _pause;
+    public pausa _pause;
     public Vector3 coorLast;
     public GameObject player;
     public heroi playerScript;
@@ -26,7 +26,7 @@ public class gameover : MonoBehaviour {
 	
 public virtual void Awake () {	
     // Awake runs before any Start, so these references exist when other scripts start.
-    _pause = (a) FindObjectOfType(typeof(a));
+    _pause = (pausa) FindObjectOfType(typeof(pausa));
     cenarioA = GameObject.Find("a").transform;
     panelRevive.active = false;
     imgReviveBtn.fillAmount = 0;
