@@ -313,11 +313,12 @@ public static class Motor {
 			rb.transform.position = rb.transform.position + new Vector3(rb.velocity.x * dt, rb.velocity.y * dt, 0);
 		}
 		var cols = ativos.SelectMany(g => g.componentes.OfType<Collider2D>()).ToList();
+		var comCorpo = cols.Select(c => c.GetComponent<Rigidbody2D>() != null).ToList();
 		var agora = new HashSet<(Collider2D, Collider2D)>();
 		for (int i = 0; i < cols.Count; i++)
 			for (int j = i + 1; j < cols.Count; j++) {
 				Collider2D a = cols[i], b = cols[j];
-				if (a.GetComponent<Rigidbody2D>() == null && b.GetComponent<Rigidbody2D>() == null) continue;
+				if (!comCorpo[i] && !comCorpo[j]) continue;
 				Vector3 pa = a.transform.position, pb = b.transform.position;
 				if (Math.Abs(pa.x - pb.x) * 2 >= a.size.x + b.size.x || Math.Abs(pa.y - pb.y) * 2 >= a.size.y + b.size.y) continue;
 				agora.Add((a, b));
