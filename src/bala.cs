@@ -9,7 +9,7 @@ public virtual void Start () {
 }
 
 public virtual void Update () {
-	// Multiplying a velocity by deltaTime makes speed depend on frame rate; lado must be large.
-	GetComponent<Rigidbody2D>().velocity = new Vector2(lado*Time.deltaTime,GetComponent<Rigidbody2D>().velocity.y);
+	// Scaled by the fixed physics step, not the frame time, so the speed is the same at any frame rate; lado must be large.
+	GetComponent<Rigidbody2D>().velocity = new Vector2(lado*Time.fixedDeltaTime,GetComponent<Rigidbody2D>().velocity.y);
 }
 }

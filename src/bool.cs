@@ -4,7 +4,7 @@ using UnityEngine;
 public class @bool : MonoBehaviour {
 	
 /// <summary>
-/// Up impulse; it becomes -400 after the gravity flip, and movimentarbaixo negates it again.
+/// Up impulse; after the gravity flip movimentarbaixo applies it downward.
 /// </summary>
 public int forcacima = 400;
 	
@@ -34,7 +34,7 @@ public  void Update ()
 		this.cima = true;
 		transform.GetComponent<Rigidbody2D>().gravityScale = -1.5f;//chega na distancia determinada e troca a gravidade
 		// Set every frame while in range, not just once.
-		forcacima = -400;
+		forcacima = 400;
 		lado = 110;
 	}
 }

@@ -17,9 +17,7 @@ public class menu : MonoBehaviour {
 	public virtual void Update () {
 		// Each frame the button is centred on the screen and moved 250 pixels up.
 		posx = Screen.width/2 - largura;
-		// Uses the width, not the height, so the vertical place depends on screen width: 1080 wide
-		// gives 540 - 50 = 490, then 240 after the 250 offset.
-		posy = Screen.width/2 - altura;
+		posy = Screen.height/2 - altura;
 	}
 	
 	public virtual void OnGUI() {

@@ -14,9 +14,8 @@ public class paredemovelDonw : MonoBehaviour
     public virtual void Start()
     {
         this.Tempo = 0f;
-        // Uses the first frame's deltaTime, so speed depends on frame rate at start: at 60 fps,
-        // 100 * 0.0167 ≈ 1.67.
-        this.Velocidade = 100f * Time.deltaTime;
+        // Uses the fixed physics step, so speed does not depend on the first frame's length.
+        this.Velocidade = 100f * Time.fixedDeltaTime;
     }
 
     public virtual void Update()

@@ -14,8 +14,8 @@ public class paredemovelup : MonoBehaviour
     public virtual void Start()
     {
         this.Tempo = 0f;
-        // Speed is fixed from the first frame's deltaTime, as in paredemovelDonw.
-        this.Velocidade = 100f * Time.deltaTime;
+        // Speed is fixed from the physics step, as in paredemovelDonw.
+        this.Velocidade = 100f * Time.fixedDeltaTime;
     }
 
     public virtual void Update()

@@ -37,9 +37,8 @@ public class respaw : MonoBehaviour
 			game =VetorPlataformas;
         p = 0;
 		while(p < game.Length) {
-			// Random.Range with ints excludes the top value, so the last element is never chosen
-			// as n.
-			n = UnityEngine.Random.Range(0, game.Length-1);
+			// Random.Range with ints excludes the top value, so any element may be chosen as n.
+			n = UnityEngine.Random.Range(0, game.Length);
 			tmp = game[n];
 			game[n]= game[p];
 			game[p] = tmp;

@@ -164,6 +164,8 @@ public static class Input {
 public static class Time {
 	public static float timeScale = 1;
 	public static float deltaTime { get { return timeScale / 60f; } }
+	// The physics step's length, which the time scale does not change.
+	public static float fixedDeltaTime = 1 / 60f;
 }
 
 public static class Screen {

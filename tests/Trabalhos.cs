@@ -359,6 +359,9 @@ public class Trabalhos : Jogo {
 		var tiro = (bala)disparos[0];
 		Assert.Equal(3, tiro.transform.position.x, 0);
 		Assert.Equal(10, tiro.GetComponent<Rigidbody2D>().velocity.x, 3);
+		Time.timeScale = 0.5f;
+		Motor.Quadro();
+		Assert.Equal(10, tiro.GetComponent<Rigidbody2D>().velocity.x, 3);
 		Assert.True(direita.GetComponent<Rigidbody2D>().velocity.x > 0);
 	}
 
@@ -414,7 +417,7 @@ public class Trabalhos : Jogo {
 		Assert.True(bola.GetComponent<@bool>().cima);
 		Tecla(KeyCode.Space);
 		Motor.Quadro();
-		Assert.True(rb.velocity.x > 1);
+		Assert.True(rb.velocity.x > 1 && rb.velocity.y < -5);
 	}
 
 	[Fact]
@@ -436,7 +439,7 @@ public class Trabalhos : Jogo {
 		Motor.Carregar("flappy2.0");
 		Motor.Quadro();
 		Achar("player").transform.position = new Vector3(0, -50, 0);
-		Motor.mouse = new Vector2(300, 80);
+		Motor.mouse = new Vector2(300, 360);
 		Motor.Quadro();
 		Assert.Equal(0, Achar("player").transform.position.y);
 	}
