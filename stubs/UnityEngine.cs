@@ -164,7 +164,7 @@ public static class Input {
 public static class Time {
 	public static float timeScale = 1;
 	public static float deltaTime { get { return timeScale / 60f; } }
-	// The physics step's length, which the time scale does not change.
+	// The engine's fixed step in game time, one frame here; the time scale does not change it.
 	public static float fixedDeltaTime = 1 / 60f;
 }
 

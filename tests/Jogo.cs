@@ -31,6 +31,16 @@ public abstract class Jogo {
 		return Achar("player").GetComponent<heroi>();
 	}
 
+	protected static void Morrer(heroi h) {
+		h.transform.position = Achar("tubo").transform.position;
+		Motor.Quadro();
+	}
+
+	protected static void PassarPeloPontoDeControle(heroi h) {
+		h.transform.position = Achar("checkpoint").transform.position;
+		Motor.Quadro();
+	}
+
 	/// <summary>An object at (x, y) holding T, made as the engine makes one.</summary>
 	protected static T Novo<T>(string nome, float x = 0, float y = 0, string tag = "Untagged") where T : Component, new() {
 		var g = new GameObject(nome) { tag = tag };

@@ -6,16 +6,6 @@ using UnityEngine.UI;
 using Xunit;
 
 public class Regras : Jogo {
-	static void Morrer(heroi h) {
-		h.transform.position = Achar("tubo").transform.position;
-		Motor.Quadro();
-	}
-
-	static void PassarPeloPontoDeControle(heroi h) {
-		h.transform.position = Achar("checkpoint").transform.position;
-		Motor.Quadro();
-	}
-
 	[Fact]
 	public void PuloIgnoradoNaDicaNaPausaENaFaixaDeCima() {
 		Motor.Carregar("up");

@@ -123,8 +123,7 @@ public class Trabalhos : Jogo {
 		Assert.Equal(1, h.coins);
 		Assert.False(moeda);
 		Assert.True(h.somCoin.isPlaying);
-		h.transform.position = Achar("tubo").transform.position;
-		Motor.Quadro();
+		Morrer(h);
 		Assert.Equal(11, PlayerPrefs.GetInt("coins"));
 		Assert.Equal(1, PlayerPrefs.GetInt("coinsTemp"));
 	}
@@ -133,8 +132,7 @@ public class Trabalhos : Jogo {
 	public void ParedeMataEQuebraABola() {
 		var h = Up();
 		Tecla(KeyCode.RightArrow);
-		h.transform.position = Achar("tubo").transform.position;
-		Motor.Quadro();
+		Morrer(h);
 		Assert.True(heroi.gameover);
 		Assert.False(h.gameObject.active);
 		Assert.Equal(2, GameObject.FindGameObjectsWithTag("skin").Length);
@@ -150,11 +148,9 @@ public class Trabalhos : Jogo {
 		var fim = Achar("GameOver");
 		var g = fim.GetComponent<gameover>();
 		Vector3 ponto = Achar("checkpoint").transform.position;
-		h.transform.position = ponto;
-		Motor.Quadro();
+		PassarPeloPontoDeControle(h);
 		h.coins = 3;
-		h.transform.position = Achar("tubo").transform.position;
-		Motor.Quadro();
+		Morrer(h);
 		Assert.True(Achar("PainelRevive"));
 		Assert.False(Achar("PainelGameOver"));
 		Assert.False(Achar("HUD"));
