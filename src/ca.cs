@@ -1,7 +1,6 @@
 using System;
 using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityEngine.UI;
 
 [Serializable]
 public class ca : MonoBehaviour
@@ -18,22 +17,20 @@ public class ca : MonoBehaviour
         {
             if (heroi.ligarcamera)
             {
+                // Vector3 is a struct, so the copy is edited and assigned back.
+                Vector3 posicao = camer.position;
                 // Scaling by deltaTime keeps the climb at 2.7 world units per second whatever the
                 // frame rate.
-                float v = camer.position.y + 2.7f*UnityEngine.Time.deltaTime;
-                // Vector3 is a struct, so the copy is edited and assigned back.
-                Vector3 vector = camer.position;
-                vector.y = v;
-                camer.position = vector;
+                posicao.y += 2.7f*Time.deltaTime;
+                camer.position = posicao;
             }
             // Not an else: when both heroi.ligarcamera and toque.ligarcamera are on, the camera
             // rises twice per frame, 5.4 units per second.
             if (toque.ligarcamera)
             {
-                float v2 = camer.position.y + 2.7f*UnityEngine.Time.deltaTime;
-                Vector3 vector2 = camer.position;
-                vector2.y = v2;
-                camer.position = vector2;
+                Vector3 posicao = camer.position;
+                posicao.y += 2.7f*Time.deltaTime;
+                camer.position = posicao;
             }
         }
     }

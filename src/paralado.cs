@@ -16,11 +16,9 @@ public class paralado : MonoBehaviour
     /// </summary>
     public virtual void FixedUpdate()
     {
-        float velocidade = this.velocidade;
-	
-		Vector2 velocity2 = ((Rigidbody2D) this.transform.GetComponent(typeof(Rigidbody2D))).velocity;
-        velocity2.x = (float) velocidade;
-        ((Rigidbody2D) this.transform.GetComponent(typeof(Rigidbody2D))).velocity = velocity2;
+		Vector2 velocity = GetComponent<Rigidbody2D>().velocity;
+        velocity.x = this.velocidade;
+        GetComponent<Rigidbody2D>().velocity = velocity;
     }
 
     public virtual void OnTriggerEnter2D(Collider2D outro)

@@ -15,7 +15,7 @@ public class paraladodiferente : MonoBehaviour
     public virtual void FixedUpdate()
     {
         // Moves only when the player is within 4 units, so it stays still until approached.
-        if (Vector2.Distance((Vector2) this.transform.position, (Vector2) this.player.position) < 4)
+        if (Vector2.Distance(this.transform.position, this.player.position) < 4)
         {
             // Moves through Translate and ignores physics; it never reverses because it has no
             // colisor handler.

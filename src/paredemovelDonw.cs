@@ -22,22 +22,22 @@ public class paredemovelDonw : MonoBehaviour
     {
 		this.Tempo += Time.deltaTime;
 	
-		Vector2 velocity = ((Rigidbody2D) this.transform.GetComponent(typeof(Rigidbody2D))).velocity;
-        velocity.y = (float) 0;
-        ((Rigidbody2D) this.transform.GetComponent(typeof(Rigidbody2D))).velocity = velocity;
+		Vector2 velocity = GetComponent<Rigidbody2D>().velocity;
+        velocity.y = 0;
+        GetComponent<Rigidbody2D>().velocity = velocity;
 		
         // Moves up for the first 4 seconds, then down until 8, then the cycle restarts.
         if(Tempo < 4){
-		  Vector2 velocity2 = ((Rigidbody2D) this.transform.GetComponent(typeof(Rigidbody2D))).velocity;
-        velocity2.y = (float) this.Velocidade;
-        ((Rigidbody2D) this.transform.GetComponent(typeof(Rigidbody2D))).velocity = velocity2;
+		  velocity = GetComponent<Rigidbody2D>().velocity;
+        velocity.y = this.Velocidade;
+        GetComponent<Rigidbody2D>().velocity = velocity;
 		}
         // At exactly 4 neither branch runs, so y stays 0 for that frame.
         if (this.Tempo > 4f)
         {
-		  Vector2 velocity3 = ((Rigidbody2D) this.transform.GetComponent(typeof(Rigidbody2D))).velocity;
-        velocity3.y = (float) -this.Velocidade;
-        ((Rigidbody2D) this.transform.GetComponent(typeof(Rigidbody2D))).velocity = velocity3;
+		  velocity = GetComponent<Rigidbody2D>().velocity;
+        velocity.y = -this.Velocidade;
+        GetComponent<Rigidbody2D>().velocity = velocity;
 		}
         if (Tempo > 8)
         {

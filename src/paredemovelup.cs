@@ -22,21 +22,21 @@ public class paredemovelup : MonoBehaviour
     {
 		this.Tempo += Time.deltaTime;
 		
-		Vector2 velocity = ((Rigidbody2D) this.transform.GetComponent(typeof(Rigidbody2D))).velocity;
-        velocity.y = (float) 0;
-        ((Rigidbody2D) this.transform.GetComponent(typeof(Rigidbody2D))).velocity = velocity;
+		Vector2 velocity = GetComponent<Rigidbody2D>().velocity;
+        velocity.y = 0;
+        GetComponent<Rigidbody2D>().velocity = velocity;
 		
         // Mirror of paredemovelDonw: moves down for the first 4 seconds, then up until 8.
         if(Tempo < 4){
-		  Vector2 velocity2 = ((Rigidbody2D) this.transform.GetComponent(typeof(Rigidbody2D))).velocity;
-        velocity2.y = (float) -this.Velocidade;
-        ((Rigidbody2D) this.transform.GetComponent(typeof(Rigidbody2D))).velocity = velocity2;
+		  velocity = GetComponent<Rigidbody2D>().velocity;
+        velocity.y = -this.Velocidade;
+        GetComponent<Rigidbody2D>().velocity = velocity;
 		}
         if (this.Tempo > 4f)
         {
-		  Vector2 velocity3 = ((Rigidbody2D) this.transform.GetComponent(typeof(Rigidbody2D))).velocity;
-        velocity3.y = (float) this.Velocidade;
-        ((Rigidbody2D) this.transform.GetComponent(typeof(Rigidbody2D))).velocity = velocity3;
+		  velocity = GetComponent<Rigidbody2D>().velocity;
+        velocity.y = this.Velocidade;
+        GetComponent<Rigidbody2D>().velocity = velocity;
 		}
         if (Tempo > 8)
         {

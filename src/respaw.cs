@@ -73,9 +73,9 @@ public class respaw : MonoBehaviour
 	     {
 	       return;
 	     }
-        ditancia = Vector2.Distance((Vector2) this.PlataformaAtual.transform.position, (Vector2) this.transform.position);
+        ditancia = Vector2.Distance(this.PlataformaAtual.transform.position, this.transform.position);
         // A new piece is placed when the current one is within 15 units of this object.
-        if (Vector2.Distance((Vector2) this.PlataformaAtual.transform.position, (Vector2) this.transform.position) < 15)
+        if (ditancia < 15)
         {
 			PlataformaAtual.transform.name = "p"+na;
             QntFilhos = PlataformaAtual.transform.GetChildCount();
@@ -91,17 +91,17 @@ public class respaw : MonoBehaviour
                 this.i++;
             }
 			
-            if (this.indicePlataformaAtual < ((Array) vetorRand).Length)
+            if (this.indicePlataformaAtual < vetorRand.Length)
             {	
 				 var Temp = vetorRand[indicePlataformaAtual];
 				// The array holds plain objects, so items are converted to UnityEngine.Object
 				// before instancing.
 				if(!(Temp is UnityEngine.Object)) Temp = Boo.Lang.Runtime.RuntimeServices.Coerce(Temp,typeof(UnityEngine.Object));
-                this.PlataformaAtual = (GameObject) Instantiate((UnityEngine.Object) Temp, this.PosicaoFim, Quaternion.identity);;
+                this.PlataformaAtual = (GameObject) Instantiate((UnityEngine.Object) Temp, this.PosicaoFim, Quaternion.identity);
                 this.indicePlataformaAtual++;
 				na++;
             }
-            else if (this.indicePlataformaAtual == ((Array) vetorRand).Length)
+            else if (this.indicePlataformaAtual == vetorRand.Length)
 			{
             if (nivel < 3)
 				{

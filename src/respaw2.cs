@@ -14,7 +14,7 @@ public class respaw2 : MonoBehaviour
     public virtual void Update()
     {
         // Objects more than 60 units from the player are removed to keep the scene small.
-        if (Vector2.Distance((Vector2) this.transform.position, (Vector2) this.player.position) > 60)
+        if (Vector2.Distance(this.transform.position, this.player.position) > 60)
         {
             Destroy(gameObject);
         }

@@ -33,7 +33,7 @@ public class toque : MonoBehaviour
 	 // Half the screen width splits left from right taps.
 	 tamanhoCamera = Screen.width/2;
 	 // The top 20% of the screen is left for UI such as the pause button.
-	 alturaCamera =  (float)Screen.height - (float)Screen.height *0.2f;
+	 alturaCamera =  Screen.height - Screen.height *0.2f;
 	}
 
 	
