@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang;
 
 [Serializable]
 public class respaw : MonoBehaviour
@@ -93,11 +92,7 @@ public class respaw : MonoBehaviour
 			
             if (this.indicePlataformaAtual < vetorRand.Length)
             {	
-				 var Temp = vetorRand[indicePlataformaAtual];
-				// The array holds plain objects, so items are converted to UnityEngine.Object
-				// before instancing.
-				if(!(Temp is UnityEngine.Object)) Temp = Boo.Lang.Runtime.RuntimeServices.Coerce(Temp,typeof(UnityEngine.Object));
-                this.PlataformaAtual = (GameObject) Instantiate((UnityEngine.Object) Temp, this.PosicaoFim, Quaternion.identity);
+                this.PlataformaAtual = (GameObject) Instantiate((UnityEngine.Object) vetorRand[indicePlataformaAtual], this.PosicaoFim, Quaternion.identity);
                 this.indicePlataformaAtual++;
 				na++;
             }
