@@ -14,8 +14,8 @@ public class toque : MonoBehaviour
     public TouchPhase phase;
     public int nbTouches;
     public int i;
-    private float tamanhoCamera;
-    private float alturaCamera;
+    private float meioDaTela;
+    private float alturaMaximaToque;
     private float tempTime;
 
     public toque()
@@ -31,9 +31,9 @@ public class toque : MonoBehaviour
     {
 	 ligarcamera = false;
 	 // Half the screen width splits left from right taps.
-	 tamanhoCamera = Screen.width/2;
+	 meioDaTela = Screen.width/2;
 	 // The top 20% of the screen is left for UI such as the pause button.
-	 alturaCamera =  Screen.height - Screen.height *0.2f;
+	 alturaMaximaToque =  Screen.height - Screen.height *0.2f;
 	}
 
 	
@@ -49,12 +49,12 @@ public class toque : MonoBehaviour
 	        phase = touch.phase;
 	        //SE TOCAR NA TELA
 	        if(phase == TouchPhase.Began){
-			  if(touch.position.y > alturaCamera){
+			  if(touch.position.y > alturaMaximaToque){
 			     // A tap in the top band ends the whole frame, so a second touch in the same frame
 			     // is skipped.
 			     return;
 			  }
-				if(touch.position.x > tamanhoCamera){
+				if(touch.position.x > meioDaTela){
 			      if(pausa.cpause ){
 			        GetComponent<Rigidbody2D>().velocity = Vector2.zero;
 			        GetComponent<Rigidbody2D>().AddForce(new Vector2(0,1)*forcacima);
@@ -66,7 +66,7 @@ public class toque : MonoBehaviour
 				  }
 			    else {
 				        // A tap exactly on the middle line does nothing.
-				        if(touch.position.x < tamanhoCamera)
+				        if(touch.position.x < meioDaTela)
 				        if(pausa.cpause ){
 				          GetComponent<Rigidbody2D>().velocity = Vector2.zero;
 				          GetComponent<Rigidbody2D>().AddForce(new Vector2(0,1)*forcacima);
