@@ -37,8 +37,4 @@ public class ca : MonoBehaviour
     public virtual void FixedUpdate()
     {
     }
-    
-    public virtual void Main()
-    {
-    }
 }

@@ -3,9 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class menuprincipal : MonoBehaviour {
 	
-	public menuprincipal () {
-	}
-	
 	public virtual void Start () {
 		// Resets time to normal speed in case the player left a run while paused.
 		Time.timeScale = 1;

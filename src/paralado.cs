@@ -7,10 +7,6 @@ public class paralado : MonoBehaviour
     public float velocidade;
     public float Tempo;
 
-    public paralado()
-    {
-    }
-
     /// <summary>
     /// Only x is driven here; y is left to physics, so the object still falls or gets pushed.
     /// </summary>

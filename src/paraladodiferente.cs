@@ -8,10 +8,6 @@ public class paraladodiferente : MonoBehaviour
     public float Tempo;
     public Transform player;
 
-    public paraladodiferente()
-    {
-    }
-
     public virtual void FixedUpdate()
     {
         // Moves only when the player is within 4 units, so it stays still until approached.

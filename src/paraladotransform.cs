@@ -7,10 +7,6 @@ public class paraladotransform : MonoBehaviour
     public float velocidade;
     public float Tempo;
 
-    public paraladotransform()
-    {
-    }
-
     public virtual void FixedUpdate()
     {
         // Moves through the transform at a steady speed, bypassing the rigidbody.

@@ -7,10 +7,6 @@ public class paredemovelDonw : MonoBehaviour
     public float Tempo;
     public float Velocidade;
 
-    public paredemovelDonw()
-    {
-    }
-
     public virtual void Start()
     {
         this.Tempo = 0f;

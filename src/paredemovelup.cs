@@ -7,10 +7,6 @@ public class paredemovelup : MonoBehaviour
     public float Tempo;
     public float Velocidade;
 
-    public paredemovelup()
-    {
-    }
-
     public virtual void Start()
     {
         this.Tempo = 0f;

@@ -18,10 +18,6 @@ public class toque : MonoBehaviour
     private float alturaMaximaToque;
     private float tempTime;
 
-    public toque()
-    {
-    }
-
     public virtual void GoBackground()
     {
         PlayerPrefs.SetInt("goBG", 1);
