@@ -24,14 +24,12 @@ public class paredemovelDonw : MonoBehaviour
 		
         // Moves up for the first 4 seconds, then down until 8, then the cycle restarts.
         if(Tempo < 4){
-		  velocity = GetComponent<Rigidbody2D>().velocity;
         velocity.y = this.Velocidade;
         GetComponent<Rigidbody2D>().velocity = velocity;
 		}
         // At exactly 4 neither branch runs, so y stays 0 for that frame.
         if (this.Tempo > 4f)
         {
-		  velocity = GetComponent<Rigidbody2D>().velocity;
         velocity.y = -this.Velocidade;
         GetComponent<Rigidbody2D>().velocity = velocity;
 		}

@@ -24,13 +24,11 @@ public class paredemovelup : MonoBehaviour
 		
         // Mirror of paredemovelDonw: moves down for the first 4 seconds, then up until 8.
         if(Tempo < 4){
-		  velocity = GetComponent<Rigidbody2D>().velocity;
         velocity.y = -this.Velocidade;
         GetComponent<Rigidbody2D>().velocity = velocity;
 		}
         if (this.Tempo > 4f)
         {
-		  velocity = GetComponent<Rigidbody2D>().velocity;
         velocity.y = this.Velocidade;
         GetComponent<Rigidbody2D>().velocity = velocity;
 		}
